@@ -11,14 +11,14 @@ internal sealed class AppSettings
         Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
         "IslamicHolidays", "settings.txt");
 
-    public HijriMethod Method { get; set; } = HijriMethod.Umm_al_Qura;
+    public HijriMethod Method { get; set; } = HijriMethod.UmmAlQura;
     public int Adjustment { get; set; }
 
     public HolidayOptions ToOptions() => new()
     {
         Method = Method,
         Adjustment = Adjustment,
-        Categories = Categories | HolidayCategory.CriticalPeriod,
+        Categories = Categories,
     };
 
     /// <summary>دسته‌بندی‌های رویدادهای انتخاب‌شده.</summary>
@@ -54,7 +54,7 @@ internal sealed class AppSettings
                         // falls back to Umm al-Qura.
                         settings.Method = value == nameof(HijriMethod.Tabular)
                             ? HijriMethod.Tabular
-                            : HijriMethod.Umm_al_Qura;
+                            : HijriMethod.UmmAlQura;
                         break;
                     case "Adjustment":
                         // Values outside −2..+2, or unparsable ones, are ignored and the default

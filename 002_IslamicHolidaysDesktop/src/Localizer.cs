@@ -65,9 +65,9 @@ internal static class Localizer
         // than an exception during type initialisation.
         try
         {
-            // Environment.ProcessPath can be null, and then GetDirectoryName returns null. The
-            // IsNullOrEmpty check sends that case to the fallback path.
-            string dir = Path.GetDirectoryName(Environment.ProcessPath);
+            // GetDirectoryName can return null or an empty string, and the IsNullOrEmpty check
+            // sends that case to the fallback path.
+            string dir = Path.GetDirectoryName(Application.ExecutablePath);
             if (!string.IsNullOrEmpty(dir) && IsWritable(dir))
             {
                 // The file name here differs from the one in the app data fallback, so the two
