@@ -520,7 +520,7 @@ internal sealed class MainForm : Form
     {
         Text = key is null ? string.Empty : Localizer.T(key),
         AutoSize = true,
-        MaximumSize = new Size(440, 0),
+        MaximumSize = new Size(320, 0),
         Margin = new Padding(3, 4, 3, 4),
         Font = bold ? new Font(Control.DefaultFont.FontFamily, 10f, FontStyle.Bold) : Control.DefaultFont
     };
