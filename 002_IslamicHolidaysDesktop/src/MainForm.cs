@@ -417,7 +417,7 @@ internal sealed class MainForm : Form
             }) { Tag = holiday });
         }
 
-        if (_listed.Count == 0 && _settings.Categories == HolidayCategory.None)
+        if (_settings.Categories == HolidayCategory.None)
         {
             HolidayList.Items.Add(Localizer.T("NothingToShow"));
         }
