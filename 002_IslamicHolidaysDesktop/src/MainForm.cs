@@ -249,7 +249,15 @@ internal sealed class MainForm : Form
             // The NothingToShow row carries no holiday, so a click on it changes nothing.
             if (HolidayList.SelectedItems.Count == 1 && HolidayList.SelectedItems[0].Tag is Holiday holiday)
             {
-                GregorianPicker.Value = holiday.Start;
+                try
+                {
+                    GregorianPicker.Value = holiday.Start;
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    // The picker shows no day before its MinDate, though the list goes back to 623.
+                    ShowOutOfRange();
+                }
             }
         };
 
@@ -383,9 +391,15 @@ internal sealed class MainForm : Form
         ShowConversion(date);
     }
 
+    /// <summary>
+    /// Names the Hijri years the converter converts: from the first whose days the picker can all
+    /// show, the year after that of its MinDate, to the library's last.
+    /// </summary>
     private void ShowOutOfRange()
     {
-        HijriResult.Text = Localizer.T("OutOfRange", HijriDate.MinYear, HijriDate.MaxYear);
+        HolidayOptions options = _settings.ToOptions();
+        int firstYear = HijriDate.FromDateTime(GregorianPicker.MinDate, false, options.Method, options.Adjustment).Year + 1;
+        HijriResult.Text = Localizer.T("OutOfRange", firstYear, HijriDate.MaxYear);
         OnThisDay.Text = string.Empty;
     }
 

@@ -135,7 +135,8 @@ public class MainFormTests
         Assert.Equal(new DateTime(2026, 2, 17), form.GregorianPicker.Value.Date);
         Assert.Equal("1 Ramadan 1447 AH", form.HijriResult.Text);
 
-        string refused = Localizer.T("OutOfRange", HijriDate.MinYear, HijriDate.MaxYear);
+        // The picker's first day, 1 January 1753, falls in 1166, so 1167 is the first whole year.
+        string refused = Localizer.T("OutOfRange", 1167, HijriDate.MaxYear);
         form.GregorianPicker.Value = new DateTime(9990, 1, 1);
         Assert.Equal(refused, form.HijriResult.Text);
         form.YearBox.Value = 1;
@@ -215,6 +216,12 @@ public class MainFormTests
         form.HolidayList.Items[listed.ToList().IndexOf(eid)].Selected = true;
         Assert.Equal(eid.Start, form.GregorianPicker.Value.Date);
         Assert.Equal(eid.HijriStart.ToString(), form.HijriResult.Text);
+
+        // A holiday before the picker's first day is refused, and the picker keeps its date.
+        form.ShowYear(1752);
+        form.HolidayList.Items[0].Selected = true;
+        Assert.Equal(Localizer.T("OutOfRange", 1167, HijriDate.MaxYear), form.HijriResult.Text);
+        Assert.Equal(eid.Start, form.GregorianPicker.Value.Date);
 
         form.ThisYearButton.PerformClick();
         form.PrevYearButton.PerformClick();
