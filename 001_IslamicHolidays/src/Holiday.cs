@@ -383,9 +383,9 @@ public static class HolidayCalendar
 
     private static int HijriYearOf(System.DateTime date, HolidayOptions options)
     {
-        // Years at or outside the Gregorian limits are clamped to the Hijri limits instead of
-        // being converted, so a conversion from the edges of DateTime cannot run past the table.
-        if (date.Year <= MinYear)
+        // Years outside the Gregorian limits are clamped to the Hijri limits instead of being
+        // converted, so a conversion from the edges of DateTime cannot run past the table.
+        if (date.Year < MinYear)
         {
             return HijriDate.MinYear;
         }
