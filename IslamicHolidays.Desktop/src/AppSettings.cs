@@ -71,7 +71,7 @@ internal sealed class AppSettings
                         {
                             // Only the low five flag bits are kept, so stray bits from an edited
                             // file are dropped before becoming categories.
-                            settings.Categories = (HolidayCategory)(cats & 0x1F);
+                            settings.Categories = (HolidayCategory)cats & HolidayCategory.All;
                         }
                         break;
                 }

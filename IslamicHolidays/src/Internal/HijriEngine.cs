@@ -35,12 +35,12 @@ internal static class HijriEngine
     /// The days added to an arithmetic date before 1318 AH, and after 1500 AH,
     /// to join the arithmetic date to the published table.
     /// </summary>
-    private static readonly Lazy<long> ShiftBefore = new(() => UqFirstDay.Value - TabularToFixed(1318, 1, 1));
+    private static readonly Lazy<long> ShiftBefore = new(() => UqFirstDay.Value - TabularToFixed(UmmAlQuraFirstYear, 1, 1));
     /// <summary>
     /// Compares 1501 with the day after the table ends, so the arithmetic years carry on from the
     /// last day of the table with no gap or overlap.
     /// </summary>
-    private static readonly Lazy<long> ShiftAfter = new(() => UqLastDay.Value + 1 - TabularToFixed(1501, 1, 1));
+    private static readonly Lazy<long> ShiftAfter = new(() => UqLastDay.Value + 1 - TabularToFixed(UmmAlQuraLastYear + 1, 1, 1));
 
     /// <summary>
     /// In any 30 years there are 11 leap years.
