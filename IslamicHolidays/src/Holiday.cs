@@ -399,12 +399,12 @@ public static class HolidayCalendar
         => holidays.OrderBy(h => h.Start).ThenBy(h => Array.IndexOf(CategoryOrder, h.Category))
             .ThenBy(h => h.Id).ToList();
 
-    private static List<Holiday> Generate(int y, HolidayOptions o)
+    private static List<Holiday> Generate(int hijriYear, HolidayOptions options)
     {
         var list = new List<Holiday>();
         // Years just outside the range are returned empty, so callers can go one year past either
         // end without a check.
-        if (y is < HijriDate.MinYear or > HijriDate.MaxYear)
+        if (hijriYear is < HijriDate.MinYear or > HijriDate.MaxYear)
         {
             return list;
         }
@@ -412,18 +412,18 @@ public static class HolidayCalendar
         void Add(HolidayId id, string name, string arabic, string description, HolidayCategory category,
             HijriMonth month, int day, int days = 1, HijriMonth? startOf = null)
         {
-            if (!o.Includes(category))
+            if (!options.Includes(category))
             {
                 return;
             }
 
             // Built with the checking constructor; a day the method does not have, such as 30
             // Ramadan, throws instead of being skipped.
-            var hijri = new HijriDate(y, month, day, o.Method);
+            var hijri = new HijriDate(hijriYear, month, day, options.Method);
             System.DateTime start;
             try
             {
-                start = hijri.ToDateTime(o.Method, o.Adjustment);
+                start = hijri.ToDateTime(options.Method, options.Adjustment);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -446,7 +446,7 @@ public static class HolidayCalendar
             HolidayCategory.Observance, HijriMonth.Shaban, 15);
 
         Add(HolidayId.Ramadan, "Ramadan", "رمضان", "The month of fasting, from dawn to sunset",
-            HolidayCategory.Ramadan, HijriMonth.Ramadan, 1, HijriDate.DaysInMonth(y, HijriMonth.Ramadan, o.Method));
+            HolidayCategory.Ramadan, HijriMonth.Ramadan, 1, HijriDate.DaysInMonth(hijriYear, HijriMonth.Ramadan, options.Method));
         Add(HolidayId.LaylatAlQadr, "Laylat al-Qadr", "ليلة القدر", "Night of Power; commonly observed on the 27th night, one of the odd nights of the last ten",
             HolidayCategory.Ramadan, HijriMonth.Ramadan, 27);
 
