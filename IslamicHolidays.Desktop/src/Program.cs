@@ -6,7 +6,7 @@ static class Program
    static void Main()
    {
       ApplicationConfiguration.Initialize();
-      System.Drawing.Rectangle? lastBounds = null;
+      Rectangle? lastBounds = null;
       FormWindowState lastState = FormWindowState.Normal;
 
       while (true)

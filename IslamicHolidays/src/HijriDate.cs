@@ -165,7 +165,7 @@ public readonly struct HijriDate : IEquatable<HijriDate>, IComparable<HijriDate>
     /// <remarks>
     /// This is the date before sunset; the Hijri day that begins at sunset is not taken into account.
     /// </remarks>
-    public static HijriDate Today => FromDateTime(System.DateTime.Today);
+    public static HijriDate Today => FromDateTime(DateTime.Today);
 
     /// <summary>
     /// The Hijri date of the given day, before or after sunset, by the given calendar.
@@ -176,7 +176,7 @@ public readonly struct HijriDate : IEquatable<HijriDate>, IComparable<HijriDate>
     /// </param>
     /// <param name="method">The calendar to use.</param>
     /// <param name="adjustment">The observation adjustment, from −2 to +2 days. See <see cref="HolidayOptions.Adjustment"/>.</param>
-    public static HijriDate FromDateTime(System.DateTime date, bool afterSunset = false,
+    public static HijriDate FromDateTime(DateTime date, bool afterSunset = false,
         HijriMethod method = HijriMethod.UmmAlQura, int adjustment = 0)
     {
         CheckAdjustment(adjustment);
@@ -199,7 +199,7 @@ public readonly struct HijriDate : IEquatable<HijriDate>, IComparable<HijriDate>
     /// </summary>
     /// <param name="method">The calendar to use.</param>
     /// <param name="adjustment">The observation adjustment, from −2 to +2 days. See <see cref="HolidayOptions.Adjustment"/>.</param>
-    public System.DateTime ToDateTime(HijriMethod method = HijriMethod.UmmAlQura, int adjustment = 0)
+    public DateTime ToDateTime(HijriMethod method = HijriMethod.UmmAlQura, int adjustment = 0)
     {
         CheckYear(Year);
         CheckAdjustment(adjustment);

@@ -53,7 +53,7 @@ public enum HolidayId
 public sealed class Holiday
 {
     internal Holiday(HolidayId id, string name, string arabicName, string description,
-        HolidayCategory category, System.DateTime start, int days, HijriDate hijriStart, HijriMonth? month)
+        HolidayCategory category, DateTime start, int days, HijriDate hijriStart, HijriMonth? month)
     {
         Id = id;
         Name = name;
@@ -95,12 +95,12 @@ public sealed class Holiday
     /// <summary>
     /// The first day of the holiday, its evening the day before.
     /// </summary>
-    public System.DateTime Start { get; }
+    public DateTime Start { get; }
 
     /// <summary>
     /// The last day of the holiday.
     /// </summary>
-    public System.DateTime End => Start.AddDays(Days - 1);
+    public DateTime End => Start.AddDays(Days - 1);
 
     /// <summary>
     /// The number of days the occasion lasts, for example 3 for Eid al-Fitr.
@@ -115,7 +115,7 @@ public sealed class Holiday
     /// <summary>
     /// The day before <see cref="Start"/>, at whose sunset the occasion begins.
     /// </summary>
-    public System.DateTime EveningBefore => Start.AddDays(-1);
+    public DateTime EveningBefore => Start.AddDays(-1);
 
     /// <summary>
     /// The month whose start this is, for <see cref="HolidayId.MonthStart"/> entries; otherwise <c>null</c>.
@@ -125,12 +125,12 @@ public sealed class Holiday
     /// <summary>
     /// Whether this occasion falls on the given Gregorian date, from <see cref="Start"/> to <see cref="End"/>.
     /// </summary>
-    public bool Covers(System.DateTime date) => date.Date >= Start && date.Date <= End;
+    public bool Covers(DateTime date) => date.Date >= Start && date.Date <= End;
 
     /// <summary>
     /// The day of the holiday on the given Gregorian date, from 1 on Start; zero on any other date.
     /// </summary>
-    public int DayNumber(System.DateTime date) => Covers(date)
+    public int DayNumber(DateTime date) => Covers(date)
         ? (int)(date.Date - Start).TotalDays + 1
         : 0;
 
@@ -228,8 +228,8 @@ public static class HolidayCalendar
         var all = new List<Holiday>();
         // Starting one Hijri year early picks up holidays from the Hijri year before that still
         // start in this Gregorian year; a Gregorian year overlaps two or three Hijri years.
-        int firstYear = HijriYearOf(new System.DateTime(year, 1, 1), options) - 1;
-        int lastYear = HijriYearOf(new System.DateTime(year, 12, 31), options);
+        int firstYear = HijriYearOf(new DateTime(year, 1, 1), options) - 1;
+        int lastYear = HijriYearOf(new DateTime(year, 12, 31), options);
         for (int hijriYear = firstYear; hijriYear <= lastYear; hijriYear++)
         {
             // Kept only when the holiday starts in the year; one that starts in December and runs
@@ -256,7 +256,7 @@ public static class HolidayCalendar
     /// <summary>
     /// The holidays that occur, or are beginning, between the two Gregorian dates, inclusive.
     /// </summary>
-    public static IReadOnlyList<Holiday> GetHolidays(System.DateTime from, System.DateTime to, HolidayOptions? options = null)
+    public static IReadOnlyList<Holiday> GetHolidays(DateTime from, DateTime to, HolidayOptions? options = null)
     {
         if (to < from)
         {
@@ -286,16 +286,16 @@ public static class HolidayCalendar
     /// <remarks>
     /// More than one can, for example the Day of Arafah, which falls within the days of Hajj.
     /// </remarks>
-    public static IReadOnlyList<Holiday> GetHolidaysOn(System.DateTime date, HolidayOptions? options = null)
+    public static IReadOnlyList<Holiday> GetHolidaysOn(DateTime date, HolidayOptions? options = null)
         => GetHolidays(date.Date, date.Date, options);
 
     /// <summary>
     /// The holidays whose first day is the day after the given Gregorian date, and which therefore
     /// begin at sunset on it.
     /// </summary>
-    public static IReadOnlyList<Holiday> GetHolidaysBeginningAtSunset(System.DateTime date, HolidayOptions? options = null)
+    public static IReadOnlyList<Holiday> GetHolidaysBeginningAtSunset(DateTime date, HolidayOptions? options = null)
     {
-        System.DateTime next = date.Date.AddDays(1);
+        DateTime next = date.Date.AddDays(1);
         // Only holidays that start the next day; one already running then is dropped.
         return GetHolidays(next, next, options).Where(h => h.Start == next).ToList();
     }
@@ -307,7 +307,7 @@ public static class HolidayCalendar
     /// <param name="count">How many holidays to return, from zero upwards.</param>
     /// <param name="options">The categories to include and the calendar to compute the dates by.</param>
     /// <returns>Up to <paramref name="count"/> holidays.</returns>
-    public static IReadOnlyList<Holiday> GetUpcoming(System.DateTime from, int count, HolidayOptions? options = null)
+    public static IReadOnlyList<Holiday> GetUpcoming(DateTime from, int count, HolidayOptions? options = null)
     {
         if (count < 0)
         {
@@ -354,7 +354,7 @@ public static class HolidayCalendar
     /// <summary>
     /// The next occurrence of the given holiday on or after the given Gregorian date.
     /// </summary>
-    public static Holiday? FindNext(HolidayId id, System.DateTime from, HolidayOptions? options = null)
+    public static Holiday? FindNext(HolidayId id, DateTime from, HolidayOptions? options = null)
     {
         // Every category is switched on, so a holiday can be found whatever categories the caller
         // asked for; the method and adjustment are kept.
@@ -381,7 +381,7 @@ public static class HolidayCalendar
         Categories = HolidayCategory.All
     };
 
-    private static int HijriYearOf(System.DateTime date, HolidayOptions options)
+    private static int HijriYearOf(DateTime date, HolidayOptions options)
     {
         // Years outside the Gregorian limits are clamped to the Hijri limits instead of being
         // converted, so a conversion from the edges of DateTime cannot run past the table.
@@ -420,7 +420,7 @@ public static class HolidayCalendar
             // Built with the checking constructor; a day the method does not have, such as 30
             // Ramadan, throws instead of being skipped.
             var hijri = new HijriDate(hijriYear, month, day, options.Method);
-            System.DateTime start;
+            DateTime start;
             try
             {
                 start = hijri.ToDateTime(options.Method, options.Adjustment);

@@ -113,7 +113,7 @@ internal static class HijriEngine
         }
 
         // Within the span the table covers.
-        System.DateTime g = FromFixedToDateTime(date);
+        DateTime g = FromFixedToDateTime(date);
         year = UmmAlQura.GetYear(g);
         month = UmmAlQura.GetMonth(g);
         day = UmmAlQura.GetDayOfMonth(g);
@@ -132,9 +132,9 @@ internal static class HijriEngine
     /// <summary>
     /// Counts whole days since 1 January 0001, which is day 1; Kind and time of day are ignored.
     /// </summary>
-    public static long ToFixed(System.DateTime date) => date.Date.Ticks / TimeSpan.TicksPerDay + 1;
+    public static long ToFixed(DateTime date) => date.Date.Ticks / TimeSpan.TicksPerDay + 1;
 
-    public static System.DateTime FromFixedToDateTime(long date) => new((date - 1) * TimeSpan.TicksPerDay);
+    public static DateTime FromFixedToDateTime(long date) => new((date - 1) * TimeSpan.TicksPerDay);
 
     private static long Mod(long a, long b)
     {
