@@ -178,10 +178,6 @@ public sealed class HolidayOptions
     /// </summary>
     internal bool Includes(HolidayCategory category) => (Categories & category) != 0;
 
-    public HolidayOptions()
-    {
-    }
-
     /// <summary>
     /// The settings the other methods take when no <see cref="HolidayOptions"/> is given.
     /// </summary>
